@@ -39,8 +39,9 @@ if (scene == "title")
         PlayerPrefs.SetString(pair[0], pair[1]);
     }
     var bgm = new GameObject("BGM");
-    bgm.AddComponent<AudioSource>().clip = new AudioClip { name = "bgm" };
-    bgm.GetComponent<AudioSource>().Play();
+    var music = bgm.AddComponent<AudioSource>();
+    music.clip = new AudioClip { name = "bgm" };
+    music.Play();
     bgm.AddComponent<SoundController>();
     var ads = new GameObject("AdMediationManager").AddComponent<AdMediationManager>();
     ads.bottomBanner = new GameObject("BottomBanner").AddComponent<NendAdBanner>();
