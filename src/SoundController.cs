@@ -13,11 +13,15 @@ public class SoundController : MonoBehaviour {
 
 	void Awake(){
 
-		// Only the first instance becomes Instance and persists; later copies do not replace it.
+		// Only the first instance becomes Instance and persists; later copies are destroyed, so one music plays.
 		if(Instance == null)
 		{
 			Instance = this;
 			DontDestroyOnLoad(Instance);
+		}
+		else
+		{
+			Destroy(gameObject);
 		}
 	}
 

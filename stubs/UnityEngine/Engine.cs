@@ -15,8 +15,8 @@ namespace UnityEngine
         public const double FrameTime = 1.0 / 60;
 
         /// <summary>
-        /// The lines printed so far: scenes loaded, screenshots, URLs, banners, sounds, kept
-        /// objects and PlayerPrefs values set.
+        /// The lines printed so far: scenes loaded, screenshots, URLs, banners, sounds, kept and
+        /// destroyed objects and PlayerPrefs values set.
         /// </summary>
         public static readonly List<string> Log = new List<string>();
 
@@ -89,6 +89,14 @@ namespace UnityEngine
         {
             behaviours.Add(behaviour);
             Call(behaviour, "Awake");
+        }
+
+        internal static void Destroy(GameObject gameObject)
+        {
+            behaviours.RemoveAll(behaviour => behaviour.gameObject == gameObject);
+            invokes.RemoveAll(call => call.target.gameObject == gameObject);
+            gameObject.GetComponent<AudioSource>()?.Stop();
+            Print("destroyed: " + gameObject.name);
         }
 
         internal static void Invoke(MonoBehaviour target, string method, float time)

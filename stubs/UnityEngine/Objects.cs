@@ -15,6 +15,14 @@ namespace UnityEngine
         {
             Engine.Print("kept across scene loads: " + target.name);
         }
+
+        /// <summary>
+        /// Removes a game object: its behaviours get no more calls and its sound stops.
+        /// </summary>
+        public static void Destroy(Object target)
+        {
+            Engine.Destroy((GameObject)target);
+        }
     }
 
     public class GameObject : Object
