@@ -49,7 +49,7 @@ if (scene == "title")
     title.AddComponent<AudioSource>();
     var controller = title.AddComponent<TitleController>();
     Wire(controller, "buttonBookmark", "imageWindow3", "imageWhite");
-    controller._animator = new GameObject("TitleAnimation").AddComponent<AnimationController>();
+    controller._animator = new GameObject("TitleAnimation").AddComponent<Animator>();
     controller.sound01 = new AudioClip { name = "click" };
     events["adventure"] = controller.OnClickStartAdventure;
     events["bookmark"] = controller.OnClickStartBookmark;

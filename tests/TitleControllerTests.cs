@@ -24,7 +24,7 @@ public class TitleControllerTests
         gameObject.AddComponent<AudioSource>();
         title = gameObject.AddComponent<TitleController>();
         Scene.Wire(title, "buttonBookmark", "imageWindow3", "imageWhite");
-        title._animator = new GameObject("TitleAnimation").AddComponent<AnimationController>();
+        title._animator = new GameObject("TitleAnimation").AddComponent<Animator>();
         title.sound01 = new AudioClip { name = "click" };
         Engine.Frame();
         Engine.Log.Clear();

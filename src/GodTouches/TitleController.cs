@@ -23,7 +23,7 @@ namespace GodTouches
 
         public GameObject imageWhite;
 
-        public AnimationController _animator;
+        public Animator _animator;
 
         public AudioClip sound01;
 

@@ -97,6 +97,13 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// Plays a game object's animations; here nothing is animated, and enabled is only kept.
+    /// </summary>
+    public class Animator : Behaviour
+    {
+    }
+
     public class AudioClip : Object
     {
     }
